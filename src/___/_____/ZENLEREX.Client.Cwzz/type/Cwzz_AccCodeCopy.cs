@@ -51,7 +51,6 @@ namespace ZENLEREX.Client.Cwzz
             // OkButton
             // 
             this.OkButton.Name = "OkButton";
-            this.OkButton.Visible = false;
             this.OkButton.Click += new System.EventHandler(this.OkButton_Click);
             // 
             // DefaultButton
